@@ -87,7 +87,8 @@ namespace VelsaLin
             try
             {
                 email_address = email;
-                string ip = Utils.GetLocalIPAddress();
+                string ip = Properties.Settings.Default.TouchGamepadAddress;
+                if (ip.Length == 0) ip = Utils.GetLocalIPAddress();
                 Utils.updateIP(ip, email);
                 connect(ip, 13000);
             }

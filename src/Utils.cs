@@ -107,7 +107,7 @@ namespace VelsaLin
             {
                 string connectionString;
                 string query;
-                connectionString = "server=db.example;port=3306;uid=DB_USER;pwd=DB_PASSWORD;database=DB_NAME;charset=utf8;";
+                connectionString = Properties.Settings.Default.ServerConnectionString;
                 query = "UPDATE users set IP=@ip WHERE Email=@email;";
                 MySqlConnection connection = new MySqlConnection(connectionString);
                 MySqlCommand cmd = new MySqlCommand(query, connection);
@@ -138,7 +138,7 @@ namespace VelsaLin
             {
                 string connectionString;
                 string query;
-                connectionString = "server=db.example;port=3306;uid=DB_USER;pwd=DB_PASSWORD;database=DB_NAME;charset=utf8;";
+                connectionString = Properties.Settings.Default.ServerConnectionString;
                 // Only the table name is concatenated into the SQL text, because parameters can
                 // bind values but not identifiers; manufacturer and model are bound.
                 query = "INSERT INTO " + table_name + " (Manufacturer,Model) VALUES (@manufacturer,@model)";

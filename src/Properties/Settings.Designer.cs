@@ -13,5 +13,34 @@ namespace VelsaLin.Properties
                 return defaultInstance;
             }
         }
+
+        /// <summary>
+        /// The program's MySQL server, for Utils.updateIP and Utils.addDevice.
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("server=localhost;port=3306;uid=DB_USER;pwd=DB_PASSWORD;database=DB_NAME;charset=utf8;")]
+        public string ServerConnectionString
+        {
+            get
+            {
+                return ((string)(this["ServerConnectionString"]));
+            }
+        }
+
+        /// <summary>
+        /// The address the touch-gamepad server listens on and registers; empty means
+        /// Utils.GetLocalIPAddress().
+        /// </summary>
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
+        public string TouchGamepadAddress
+        {
+            get
+            {
+                return ((string)(this["TouchGamepadAddress"]));
+            }
+        }
     }
 }

@@ -1,0 +1,24 @@
+-- The program's server (Utils.updateIP, Utils.addDevice) on this machine: the database, user and
+-- password that Properties.Settings.ServerConnectionString names.
+CREATE DATABASE IF NOT EXISTS DB_NAME CHARACTER SET utf8;
+CREATE USER IF NOT EXISTS 'DB_USER'@'localhost' IDENTIFIED BY 'DB_PASSWORD';
+CREATE USER IF NOT EXISTS 'DB_USER'@'127.0.0.1' IDENTIFIED BY 'DB_PASSWORD';
+GRANT SELECT, INSERT, UPDATE ON DB_NAME.* TO 'DB_USER'@'localhost';
+GRANT SELECT, INSERT, UPDATE ON DB_NAME.* TO 'DB_USER'@'127.0.0.1';
+
+USE DB_NAME;
+
+-- A user registered on the web site; the touch gamepad stores this PC's address under the e-mail.
+CREATE TABLE IF NOT EXISTS users (
+    Email VARCHAR(255) NOT NULL PRIMARY KEY,
+    IP VARCHAR(45) NOT NULL DEFAULT ''
+);
+
+-- Devices that users report through Help > Feedback, one table per category.
+CREATE TABLE IF NOT EXISTS wireless_gamepads (Id INT AUTO_INCREMENT PRIMARY KEY, Manufacturer VARCHAR(255) NOT NULL, Model VARCHAR(255) NOT NULL);
+CREATE TABLE IF NOT EXISTS wired_gamepads (Id INT AUTO_INCREMENT PRIMARY KEY, Manufacturer VARCHAR(255) NOT NULL, Model VARCHAR(255) NOT NULL);
+CREATE TABLE IF NOT EXISTS flight_joysticks (Id INT AUTO_INCREMENT PRIMARY KEY, Manufacturer VARCHAR(255) NOT NULL, Model VARCHAR(255) NOT NULL);
+CREATE TABLE IF NOT EXISTS racing_wheels (Id INT AUTO_INCREMENT PRIMARY KEY, Manufacturer VARCHAR(255) NOT NULL, Model VARCHAR(255) NOT NULL);
+CREATE TABLE IF NOT EXISTS smartphones (Id INT AUTO_INCREMENT PRIMARY KEY, Manufacturer VARCHAR(255) NOT NULL, Model VARCHAR(255) NOT NULL);
+CREATE TABLE IF NOT EXISTS tablets (Id INT AUTO_INCREMENT PRIMARY KEY, Manufacturer VARCHAR(255) NOT NULL, Model VARCHAR(255) NOT NULL);
+CREATE TABLE IF NOT EXISTS gamepads_with_holder (Id INT AUTO_INCREMENT PRIMARY KEY, Manufacturer VARCHAR(255) NOT NULL, Model VARCHAR(255) NOT NULL);
