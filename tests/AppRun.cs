@@ -1,0 +1,68 @@
+using System;
+using System.Diagnostics;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+
+namespace VelsaLin.Tests
+{
+    /// <summary>
+    /// The main window started as Program.Main starts it, on the test's thread, with its messages
+    /// pumped by the test.
+    /// </summary>
+    public class AppRun : IDisposable
+    {
+        public readonly MainForm Form;
+
+        public AppRun()
+        {
+            Form = new MainForm();
+            Form.Show();
+            Pump(300);
+        }
+
+        public static void Pump(int ms)
+        {
+            PumpUntil(() => false, ms);
+        }
+
+        /// <summary>
+        /// Handles the window's messages until the condition holds or ms milliseconds pass.
+        /// </summary>
+        public static bool PumpUntil(Func<bool> condition, int ms = 5000)
+        {
+            Stopwatch watch = Stopwatch.StartNew();
+            while (watch.ElapsedMilliseconds < ms)
+            {
+                Application.DoEvents();
+                if (condition()) return true;
+                Thread.Sleep(10);
+            }
+            return condition();
+        }
+
+        public static object Field(object target, string name)
+        {
+            return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
+        }
+
+        public void Click(string menuItem)
+        {
+            ((ToolStripMenuItem)Field(Form, menuItem)).PerformClick();
+            Pump(100);
+        }
+
+        /// <summary>
+        /// Exit from the tray menu; what is left unsaved is dropped first, since asking would open
+        /// a message box.
+        /// </summary>
+        public void Dispose()
+        {
+            if (Form.IsDisposed) return;
+            Form.GetType().GetField("notSaved", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Form, false);
+            Click("exit_toolStripMenuItem");
+            PumpUntil(() => Form.IsDisposed, 2000);
+            translations.curLangIndex = 0;
+        }
+    }
+}
