@@ -713,8 +713,8 @@ namespace VelsaLin
         {
             if (comboBox1.SelectedIndex < 0 || joystickAxis_comboBox.SelectedIndex < 0) return;
 
-            // Compares the listed text, before the device index is inserted.
-            if (findItem(joystickAxis_comboBox.SelectedItem.ToString(), "Joystick") == true)
+            // Compares the text as the row stores it, with the device index inserted.
+            if (findItem(joystickAxis_comboBox.SelectedItem.ToString().Replace("Joystick", "Joystick" + jst_comboBox.SelectedIndex), "Joystick") == true)
             {
                 MessageBox.Show(this.Parent, joystickAxis_comboBox.SelectedItem.ToString() + translations.getTextByIndex(45), "World of Joysticks Emulator", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;

@@ -5,18 +5,6 @@ namespace VelsaLin.Tests
 {
     public class KeyboardMappingTests
     {
-        private static DataGridView grid(params string[] rows)
-        {
-            DataGridView g = new DataGridView();
-            g.AllowUserToAddRows = false;
-            g.Columns.Add("Keyboard_Mouse", "");
-            g.Columns.Add("Joystick", "");
-            g.Columns.Add("Action", "");
-            for (int i = 0; i + 1 < rows.Length; i += 2)
-                g.Rows.Add(rows[i], rows[i + 1], "");
-            return g;
-        }
-
         /// <summary>
         /// Keyboard rows made with encodeKey, read by readMapping and sent by simInput while the
         /// button is held: letters and arrows go as scan codes, arrows and Enter under extEnter
@@ -29,25 +17,30 @@ namespace VelsaLin.Tests
         [InlineData(Keys.Enter, true, "key down vk=0x00 scan=0x1C flags=0x9")]
         public void KeyRowSendsScanCodeAndExtendedFlag(Keys key, bool extEnter, string expected)
         {
-            using (TestEnv env = new TestEnv("directinput|Pad|buttons=4 pressed=1\n"))
+            keyboardInput.extEnter = extEnter;
+            try
             {
-                keyboardInput.extEnter = extEnter;
-                try
-                {
-                    EmbJoystick jst = new EmbJoystick(System.IntPtr.Zero);
-                    jst.setDevice(0);
-                    jst.initJoystick();
-                    DeviceWrapper[] devices = { jst };
-                    string row = "Keyboard " + keyboardInput.encodeKey(new KeyEventArgs(key));
-                    Simulator.readMapping(grid(row, "Joystick0 Button 1"), devices, new TouchLayout());
-                    Simulator.simInput(devices);
-                    Assert.Equal(new[] { expected }, env.Log());
-                }
-                finally
-                {
-                    keyboardInput.extEnter = false;
-                }
+                string row = "Keyboard " + keyboardInput.encodeKey(new KeyEventArgs(key));
+                Assert.Equal(new[] { expected }, MappingRuleTests.Play(row, "Joystick0 Button 1", "directinput|Pad|buttons=4 pressed=1"));
             }
+            finally
+            {
+                keyboardInput.extEnter = false;
+            }
+        }
+
+        /// <summary>
+        /// A key without a scan code goes as a virtual key; one that toggles goes down once while
+        /// held.
+        /// </summary>
+        [Fact]
+        public void VirtualKeysWithoutScanCodes()
+        {
+            string held = "directinput|Pad|buttons=4 pressed=1";
+            Assert.Equal(new[] { "key down vk=0xAD scan=0x00 flags=0x0", "key up vk=0xAD scan=0x00 flags=0x2" },
+                MappingRuleTests.Play("Keyboard VolumeMute", "Joystick0 Button 1", held, held, "directinput|Pad|buttons=4"));
+            Assert.Equal(new[] { "key down vk=0xAF scan=0x00 flags=0x0", "key down vk=0xAF scan=0x00 flags=0x0" },
+                MappingRuleTests.Play("Keyboard VolumeUp", "Joystick0 Button 1", held, held));
         }
     }
 }
