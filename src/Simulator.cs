@@ -743,7 +743,7 @@ namespace VelsaLin {
         private static int addForce(String vib, DeviceWrapper embJst) {
             String[] items = vib.Split('_');
             int[] freq = new int[] { 2000, 4000, 6000, 8000, 10000 };
-            int[] time = new int[] { 50, 150, 250, 500, 900, 2000, 5000, 10000, 100000, 1000000 };
+            int[] time = new int[] { 50, 100, 150, 250, 500, 900, 2000, 5000, 10000, 100000, 1000000 };
             int[] gain = new int[] { 2000, 4000, 6000, 8000, 10000 };
             EffectFlags flags;
 

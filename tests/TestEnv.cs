@@ -17,6 +17,8 @@ namespace VelsaLin.Tests
         public readonly string Dir;
         public readonly string JoysticksFile;
         public readonly string LogFile;
+        private static readonly string[] variables = { "JOYSTICKS_FILE", "INPUT_LOG", "XDG_CONFIG_HOME" };
+        private readonly string[] saved;
 
         public TestEnv(string joysticks = "")
         {
@@ -26,6 +28,7 @@ namespace VelsaLin.Tests
             LogFile = Path.Combine(Dir, "events.log");
             SetJoysticks(joysticks);
             File.WriteAllText(LogFile, "");
+            saved = variables.Select(Environment.GetEnvironmentVariable).ToArray();
             Environment.SetEnvironmentVariable("JOYSTICKS_FILE", JoysticksFile);
             Environment.SetEnvironmentVariable("INPUT_LOG", LogFile);
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(Dir, "config"));
@@ -65,8 +68,13 @@ namespace VelsaLin.Tests
             return false;
         }
 
+        /// <summary>
+        /// Gives the variables back to an enclosing TestEnv.
+        /// </summary>
         public void Dispose()
         {
+            for (int i = 0; i < variables.Length; i++)
+                Environment.SetEnvironmentVariable(variables[i], saved[i]);
             if (Environment.GetEnvironmentVariable("KEEP_TEST_DIRS") == null)
                 try { Directory.Delete(Dir, true); } catch (IOException) { }
         }
