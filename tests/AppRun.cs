@@ -63,6 +63,10 @@ namespace VelsaLin.Tests
             Click("exit_toolStripMenuItem");
             PumpUntil(() => Form.IsDisposed, 2000);
             translations.curLangIndex = 0;
+            // The touch-gamepad server ends its worker once its client has gone.
+            System.ComponentModel.BackgroundWorker server = (System.ComponentModel.BackgroundWorker)typeof(MyTcpListener)
+                .GetField("bw", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+            PumpUntil(() => !server.IsBusy, 2000);
         }
     }
 }

@@ -1,0 +1,117 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
+using System.Windows.Forms;
+using Xunit;
+
+namespace VelsaLin.Tests
+{
+    public class TouchGamepadTests
+    {
+        private const string pad = "directinput|Pad A|buttons=8\n";
+
+        private static TouchLayout layoutOf(MainForm f)
+        {
+            return (TouchLayout)typeof(MainForm).GetField("layout", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+        }
+
+        /// <summary>
+        /// Ticks the Touch Gamepad box as a click does, with the e-mail that settings.xml keeps.
+        /// </summary>
+        private static void enable(MainForm f, string email)
+        {
+            typeof(MainForm).GetField("_email", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, email);
+            f.touchGamepad_checkBox.Checked = true;
+            typeof(MainForm).GetMethod("touchGamepad_checkBox_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Turning the touch gamepad on registers this PC's address under the e-mail and listens;
+        /// a page gets the handshake, the layout in chunks of 100 characters, then pings once the
+        /// status picture has seen it.
+        /// </summary>
+        [Fact]
+        public void HandshakeLayoutPageAndRegistration()
+        {
+            string email = Guid.NewGuid().ToString("N") + "@example.com";
+            ServerTests.Scalar("INSERT INTO users (Email, IP) VALUES (@value, '10.0.0.1')", email);
+            using (TestEnv env = new TestEnv(pad))
+            using (AppRun app = new AppRun())
+            {
+                TouchLayout layout = layoutOf(app.Form);
+                for (int i = 0; i < 4; i++)
+                    layout.touchItems.Add(new TouchItem { id = i, name = "B" + i, type = 0, text = "Button number " + i });
+                new MobileDeviceSettings(layout, email).publish_button_Click(null, null);
+                string page = File.ReadAllText(Path.Combine(env.AppData, "Publish.html"), Encoding.UTF8);
+                enable(app.Form, email);
+                Assert.Equal("127.0.0.1", ServerTests.Scalar("SELECT IP FROM users WHERE Email=@value", email));
+
+                using (TouchClient phone = new TouchClient())
+                {
+                    Assert.Contains("Sec-WebSocket-Accept: s3pPLMBiTxaQ9kYGzzhZRbK+xOo=", phone.Handshake);
+                    Assert.Equal("HTML_START", phone.Receive());
+                    phone.Send("1");
+                    List<string> chunks = new List<string>();
+                    for (string s = phone.Receive(); s != "HTML_END"; s = phone.Receive())
+                    {
+                        chunks.Add(s);
+                        phone.Send("1");
+                    }
+                    Assert.Equal(page, string.Concat(chunks));
+                    Assert.True(chunks.Count > 3);
+                    Assert.All(chunks.Take(chunks.Count - 1), c => Assert.Equal(100, c.Length));
+
+                    Assert.True(AppRun.PumpUntil(() => (bool)AppRun.Field(app.Form, "isConnected")));
+                    Assert.True(AppRun.PumpUntil(() => phone.Stream.DataAvailable, 3000));
+                    Assert.Equal("ping", phone.Receive());
+                }
+            }
+        }
+
+        /// <summary>
+        /// The mobile vibration dialog tries its pattern on the page; in Game mode a touch button
+        /// row presses its key between s_ and e_, and the dialog's row on the same button sends
+        /// its pattern and v_0.
+        /// </summary>
+        [Fact]
+        public void TouchButtonRowsPressKeysAndVibrateThePhone()
+        {
+            using (TestEnv env = new TestEnv(pad))
+            using (AppRun app = new AppRun())
+            {
+                MainForm f = app.Form;
+                layoutOf(f).touchItems.Add(new TouchItem { id = 0, name = "Fire", type = 0 });
+                enable(f, "");
+                Assert.Contains("Fire TButton", f.joystickPredefined_comboBox.Items.Cast<object>());
+
+                using (TouchClient phone = new TouchClient())
+                {
+                    AppRun.Pump(200);
+                    MobileVibration dialog = new MobileVibration();
+                    dialog.Show();
+                    ((RichTextBox)AppRun.Field(dialog, "pattern_richTextBox")).Text = "500,200";
+                    dialog.try_button.PerformClick();
+                    Assert.Equal("v_500_200", phone.Receive());
+                    dialog.stop_button.PerformClick();
+                    Assert.Equal("v_0", phone.Receive());
+                    dialog.done_button.PerformClick();
+                    Assert.Equal("v_0", phone.Receive());
+
+                    f.dataGridView1.Rows.Add("Keyboard A", "Fire TButton", "");
+                    f.dataGridView1.Rows.Add(dialog.Data, "Fire TButton", "");
+                    f.game_radioButton.Checked = true;
+                    phone.Send("s_0_0_0_#");
+                    Assert.True(AppRun.PumpUntil(() => env.Log().Contains("key down vk=0x00 scan=0x1E flags=0x8")));
+                    Assert.Equal("v_500_200", phone.Receive());
+                    phone.Send("e_0_0_0_#");
+                    Assert.True(AppRun.PumpUntil(() => env.Log().Contains("key up vk=0x00 scan=0x1E flags=0xA")));
+                    Assert.Equal("v_0", phone.Receive());
+                }
+            }
+        }
+    }
+}
