@@ -229,6 +229,7 @@ namespace VelsaLin
             try
             {
                 Simulator.init(this);
+                Simulator.setLayout(layout);
                 checkVScrollbarVisible();
                 // Also sets currentMode from settings, which chooses the combo index below.
                 minimizeOnStart = loadAppSettings();

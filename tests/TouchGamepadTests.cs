@@ -32,7 +32,7 @@ namespace VelsaLin.Tests
         /// <summary>
         /// Turning the touch gamepad on registers this PC's address under the e-mail and listens;
         /// a page gets the handshake, the layout in chunks of 100 characters, then pings once the
-        /// status picture has seen it.
+        /// status picture has seen it, and its orientation shows in Setting mode.
         /// </summary>
         [Fact]
         public void HandshakeLayoutPageAndRegistration()
@@ -68,6 +68,10 @@ namespace VelsaLin.Tests
                     Assert.True(AppRun.PumpUntil(() => (bool)AppRun.Field(app.Form, "isConnected")));
                     Assert.True(AppRun.PumpUntil(() => phone.Stream.DataAvailable, 3000));
                     Assert.Equal("ping", phone.Receive());
+
+                    // In Setting mode the orientation label follows the phone.
+                    phone.Send("o_0_30_40_#");
+                    Assert.True(AppRun.PumpUntil(() => app.Form.orientation_label.Text == "X: 18    Y: 33    Z: 0"));
                 }
             }
         }
