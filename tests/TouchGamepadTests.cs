@@ -117,5 +117,50 @@ namespace VelsaLin.Tests
                 }
             }
         }
+        /// <summary>
+        /// The page's messages as the worker plays them in Game mode: a touchpad on the mouse and
+        /// as a button past 10, a repeat button until its end, orientation on the mouse and as a
+        /// button.
+        /// </summary>
+        [Fact]
+        public void TouchpadRepeatAndOrientationRows()
+        {
+            using (TestEnv env = new TestEnv(pad))
+            using (AppRun app = new AppRun())
+            {
+                MainForm f = app.Form;
+                TouchLayout layout = layoutOf(f);
+                layout.touchItems.Add(new TouchItem { id = 1, name = "Pad", type = 2 });
+                layout.touchItems.Add(new TouchItem { id = 2, name = "Rep", type = 1 });
+                f.touchGamepadEnabled = true;
+                f.dataGridView1.Rows.Add("Mouse Axis X", "Pad TAxis X", "");
+                f.dataGridView1.Rows.Add("Keyboard A", "Pad TAxis Y [-]", "");
+                f.dataGridView1.Rows.Add("Keyboard B", "Rep TButton", "");
+                f.dataGridView1.Rows.Add("Mouse Axis Y Inverted", "Orientation Y", "");
+                f.dataGridView1.Rows.Add("Keyboard D", "Orientation X [+]", "");
+                f.game_radioButton.Checked = true;
+                Simulator.alpha_orig = -1;
+                Simulator.gamma_dir = 0;
+
+                Simulator.addStringToQ("m_1_7_-10");
+                Assert.True(AppRun.PumpUntil(() => env.Log().Contains("mouse move dx=7 dy=0")));
+                Assert.DoesNotContain("key down vk=0x00 scan=0x1E flags=0x8", env.Log());
+                Simulator.addStringToQ("m_1_0_-11");
+                Assert.True(AppRun.PumpUntil(() => env.Log().Contains("key down vk=0x00 scan=0x1E flags=0x8")));
+                Simulator.addStringToQ("m_1_0_0");
+                Assert.True(AppRun.PumpUntil(() => env.Log().Contains("key up vk=0x00 scan=0x1E flags=0xA")));
+
+                Simulator.addStringToQ("s_2_0_0");
+                Assert.True(AppRun.PumpUntil(() => env.Log().Count(l => l == "key down vk=0x00 scan=0x30 flags=0x8") >= 3));
+                Simulator.addStringToQ("e_2_0_0");
+                Assert.True(AppRun.PumpUntil(() => env.Log().Contains("key up vk=0x00 scan=0x30 flags=0xA")));
+
+                Simulator.addStringToQ("o_0_30_40");
+                Assert.True(AppRun.PumpUntil(() => env.Log().Contains("key down vk=0x00 scan=0x20 flags=0x8")));
+                Assert.Contains("mouse move dx=0 dy=-5", env.Log());
+                Simulator.addStringToQ("o_0_0_0");
+                Assert.True(AppRun.PumpUntil(() => env.Log().Contains("key up vk=0x00 scan=0x20 flags=0xA")));
+            }
+        }
     }
 }
