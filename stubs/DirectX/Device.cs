@@ -15,6 +15,7 @@ namespace Microsoft.DirectX.DirectInput
         private readonly Guid guid;
         private JoystickLine line;
         private bool acquired;
+        private bool dataFormatSet;
         private JoystickState state = new JoystickState(null);
 
         public Device(Guid instanceGuid)
@@ -64,12 +65,16 @@ namespace Microsoft.DirectX.DirectInput
 
         public void SetDataFormat(DeviceDataFormat format)
         {
-            if (format != DeviceDataFormat.Joystick)
-                throw new ArgumentException("Only the joystick data format is served");
+            dataFormatSet = true;
         }
 
+        /// <summary>
+        /// As in DirectInput, a device is acquired only after its data format is set.
+        /// </summary>
         public void Acquire()
         {
+            if (!dataFormatSet)
+                throw new InvalidOperationException("Set the data format before Acquire");
             acquired = true;
         }
 

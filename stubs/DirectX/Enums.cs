@@ -5,14 +5,12 @@ namespace Microsoft.DirectX.DirectInput
 {
     public enum DeviceClass
     {
-        All = 0,
         GameControl = 4
     }
 
     [Flags]
     public enum EnumDevicesFlags
     {
-        AllDevices = 0,
         AttachedOnly = 1
     }
 
@@ -21,34 +19,24 @@ namespace Microsoft.DirectX.DirectInput
     {
         Exclusive = 1,
         NonExclusive = 2,
-        Foreground = 4,
         Background = 8
     }
 
     public enum DeviceDataFormat
     {
-        Keyboard,
-        Mouse,
         Joystick
     }
 
     public enum EffectType
     {
-        All = 0,
-        ConstantForce = 1,
-        RampForce = 2,
-        Periodic = 3,
-        Condition = 4
+        ConstantForce = 1
     }
 
     [Flags]
     public enum EffectFlags
     {
-        None = 0,
-        ObjectIds = 1,
         ObjectOffsets = 2,
         Cartesian = 16,
-        Polar = 32,
         Spherical = 64
     }
 
