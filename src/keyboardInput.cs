@@ -135,7 +135,6 @@ namespace VelsaLin
             else
             {
                 input[0].ki.wVk = (ushort)code;
-                input[0].ki.wScan = (ushort)Simulator.MapVirtualKey(code, 0);
             }
             if (extKey) flags |= KEYEVENTF_EXTENDEDKEY;
             input[0].ki.dwFlags = flags;
