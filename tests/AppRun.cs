@@ -46,6 +46,16 @@ namespace VelsaLin.Tests
             return target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(target);
         }
 
+        public static void SetField(object target, string name, object value)
+        {
+            target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).SetValue(target, value);
+        }
+
+        public static object Call(object target, string method, params object[] args)
+        {
+            return target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
         public void Click(string menuItem)
         {
             ((ToolStripMenuItem)Field(Form, menuItem)).PerformClick();
@@ -59,7 +69,7 @@ namespace VelsaLin.Tests
         public void Dispose()
         {
             if (Form.IsDisposed) return;
-            Form.GetType().GetField("notSaved", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(Form, false);
+            SetField(Form, "notSaved", false);
             Click("exit_toolStripMenuItem");
             PumpUntil(() => Form.IsDisposed, 2000);
             translations.curLangIndex = 0;

@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -8,16 +7,6 @@ namespace VelsaLin.Tests
 {
     public class ProfileTests
     {
-        private static object call(MainForm f, string method, params object[] args)
-        {
-            return typeof(MainForm).GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, args);
-        }
-
-        private static FieldInfo field(string name)
-        {
-            return typeof(MainForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance);
-        }
-
         /// <summary>
         /// What Save As does once its dialog is answered, then a restart, which reopens the last
         /// profile: its settings, rows and touch controls come back, and its devices match.
@@ -35,9 +24,9 @@ namespace VelsaLin.Tests
                     f.dataGridView1.Rows.Add("Mouse Axis X", "Joystick0 Axis X", "");
                     f.numericUpDown2.Value = 20000;
                     f.numericUpDown5.Value = 30;
-                    ((TouchLayout)field("layout").GetValue(f)).touchItems.Add(new TouchItem { id = 0, name = "Fire", type = 0, text = "F" });
-                    call(f, "saveAsXml", profile);
-                    field("filePath").SetValue(f, profile);
+                    ((TouchLayout)AppRun.Field(f, "layout")).touchItems.Add(new TouchItem { id = 0, name = "Fire", type = 0, text = "F" });
+                    AppRun.Call(f, "saveAsXml", profile);
+                    AppRun.SetField(f, "filePath", profile);
                     f.saveAppSettings();
                 }
                 Assert.Equal("Pad_A", XMLmanager.GetElementByName(File.ReadAllText(profile), "Device0"));
@@ -49,8 +38,8 @@ namespace VelsaLin.Tests
                         f.dataGridView1.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value + "|" + r.Cells[1].Value + "|" + r.Cells[2].Value));
                     Assert.Equal(20000, f.numericUpDown2.Value);
                     Assert.Equal(30, f.numericUpDown5.Value);
-                    Assert.Equal("Fire", ((TouchLayout)field("layout").GetValue(f)).touchItems.Single().name);
-                    Assert.Equal(profile, field("filePath").GetValue(f));
+                    Assert.Equal("Fire", ((TouchLayout)AppRun.Field(f, "layout")).touchItems.Single().name);
+                    Assert.Equal(profile, AppRun.Field(f, "filePath"));
                 }
             }
         }

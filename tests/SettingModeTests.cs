@@ -1,5 +1,4 @@
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -43,8 +42,7 @@ namespace VelsaLin.Tests
 
                 f.dataGridView1.ClearSelection();
                 f.dataGridView1.Rows[0].Selected = true;
-                typeof(MainForm).GetMethod("remove_pictureBox_Click", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(f, new object[] { null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+                AppRun.Call(f, "remove_pictureBox_Click", null, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
                 Assert.Equal("Joystick0 Axis Z", f.dataGridView1.Rows.Cast<DataGridViewRow>().Single().Cells[1].Value);
             }
         }

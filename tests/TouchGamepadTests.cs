@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
@@ -16,7 +15,7 @@ namespace VelsaLin.Tests
 
         private static TouchLayout layoutOf(MainForm f)
         {
-            return (TouchLayout)typeof(MainForm).GetField("layout", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+            return (TouchLayout)AppRun.Field(f, "layout");
         }
 
         /// <summary>
@@ -24,9 +23,9 @@ namespace VelsaLin.Tests
         /// </summary>
         private static void enable(MainForm f, string email)
         {
-            typeof(MainForm).GetField("_email", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(f, email);
+            AppRun.SetField(f, "_email", email);
             f.touchGamepad_checkBox.Checked = true;
-            typeof(MainForm).GetMethod("touchGamepad_checkBox_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f, new object[] { null, EventArgs.Empty });
+            AppRun.Call(f, "touchGamepad_checkBox_Click", null, EventArgs.Empty);
         }
 
         /// <summary>
