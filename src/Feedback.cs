@@ -14,7 +14,10 @@ namespace VelsaLin
             InitializeComponent();
             // Clip the borderless form to a rounded rectangle with 11-pixel corner ellipses. This
             // must follow InitializeComponent, which sets the final Width and Height.
-            Region = Region.FromHrgn(Utils.CreateRoundRectRgn(0, 0, Width, Height, 11, 11));
+            IntPtr region = Utils.CreateRoundRectRgn(0, 0, Width, Height, 11, 11);
+            Region = Region.FromHrgn(region);
+            // FromHrgn copies the region, so its handle is deleted here.
+            Utils.DeleteObject(region);
             translateAll();
         }
 

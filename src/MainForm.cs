@@ -165,7 +165,10 @@ namespace VelsaLin
             assignMovement((Control)this);
             originalHeight = this.Height;
             // Rounded corners with an 11-pixel radius, rebuilt whenever Height changes.
-            this.Region = Region.FromHrgn(Utils.CreateRoundRectRgn(0, 0, Width, Height, 11, 11));
+            IntPtr region = Utils.CreateRoundRectRgn(0, 0, Width, Height, 11, 11);
+            this.Region = Region.FromHrgn(region);
+            // FromHrgn copies the region, so its handle is deleted here.
+            Utils.DeleteObject(region);
             languageToolStripMenuItem.DropDown.BackgroundImage = Resources.bg;
             languageToolStripMenuItem.DropDown.BackgroundImageLayout = ImageLayout.Stretch;
             help_toolStripMenuItem.DropDown.BackgroundImage = Resources.bg;
@@ -1019,7 +1022,8 @@ namespace VelsaLin
                     saveFileDialog1.InitialDirectory = Path.GetDirectoryName(saveFileDialog1.FileName);
                     openFileDialog1.InitialDirectory = saveFileDialog1.InitialDirectory;
 
-                    saveAsXml(saveFileDialog1.FileName);
+                    // A file that could not be written does not become the profile.
+                    if (!saveAsXml(saveFileDialog1.FileName)) return;
 
                     fileName = Path.GetFileNameWithoutExtension(saveFileDialog1.FileName);
                     filePath = saveFileDialog1.FileName;
@@ -1458,7 +1462,7 @@ namespace VelsaLin
             }
         }
 
-        private void saveAsXml(string path)
+        private bool saveAsXml(string path)
         {
             try
             {
@@ -1516,7 +1520,7 @@ namespace VelsaLin
                 xmlman.WriteElement("Sensitivity2AxisX", numericUpDown8.Value.ToString());
                 xmlman.WriteElement("Sensitivity2AxisY", numericUpDown7.Value.ToString());
                 xmlman.WriteElement("Sound",Convert.ToInt32(sound_checkBox.Checked).ToString());
-                xmlman.WriteElement("ExtEnter","0");
+                xmlman.WriteElement("ExtEnter", Convert.ToInt32(keyboardInput.extEnter).ToString());
                 xmlman.WriteEndElement();
 
                 xmlman.WriteStartElement("", "Mapping", "");
@@ -1588,11 +1592,13 @@ namespace VelsaLin
                 // Cleared only after the whole document is written. An exception leaves it set, so
                 // saveOnExit keeps asking.
                 notSaved = false;
+                return true;
             }
             catch (Exception ex)
             {
                 Utils.error_log(ex);
                 MessageBox.Show(this.Parent, ex.Message, "World of Joysticks Emulator", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1, 0);
+                return false;
             }
         }
 
@@ -2685,7 +2691,10 @@ namespace VelsaLin
             // Game mode shows only the top part. Example: 600 / 1.61 = 372.67, rounded to 373.
             this.Height = Convert.ToInt32(originalHeight / heightDiv);
             // The rounded region has a fixed size, so it is rebuilt after every height change.
-            this.Region = Region.FromHrgn(Utils.CreateRoundRectRgn(0, 0, Width, Height, 11, 11));
+            IntPtr region = Utils.CreateRoundRectRgn(0, 0, Width, Height, 11, 11);
+            this.Region = Region.FromHrgn(region);
+            // FromHrgn copies the region, so its handle is deleted here.
+            Utils.DeleteObject(region);
             groupBox1.Enabled = false;
             groupBox4.Enabled = false;
             groupBox3.Enabled = false;
@@ -2727,7 +2736,10 @@ namespace VelsaLin
             }
 
             this.Height = originalHeight;
-            this.Region = Region.FromHrgn(Utils.CreateRoundRectRgn(0, 0, Width, Height, 11, 11));
+            IntPtr region = Utils.CreateRoundRectRgn(0, 0, Width, Height, 11, 11);
+            this.Region = Region.FromHrgn(region);
+            // FromHrgn copies the region, so its handle is deleted here.
+            Utils.DeleteObject(region);
             groupBox1.Enabled = true;
             groupBox4.Enabled = true;
             groupBox3.Enabled = true;

@@ -47,7 +47,10 @@ namespace VelsaLin
                 controls_dataGridView.Rows[0].Selected = true;
 
             // Clips the borderless form to a rounded rectangle with an 11-pixel corner curve.
-            this.Region = Region.FromHrgn(Utils.CreateRoundRectRgn(0, 0, this.Width, this.Height, 11, 11));
+            IntPtr region = Utils.CreateRoundRectRgn(0, 0, this.Width, this.Height, 11, 11);
+            this.Region = Region.FromHrgn(region);
+            // FromHrgn copies the region, so its handle is deleted here.
+            Utils.DeleteObject(region);
 
             translateAll();
 
@@ -351,7 +354,7 @@ namespace VelsaLin
                 MessageBox.Show(this.Parent, translations.getTextByIndex(108), "Gamepad Emulator", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
             }
-            else if (layout.touchItems.FindIndex(item => item.name == name_richTextBox.Text) != -1)
+            else if (layout.touchItems.FindIndex(item => item.name == Utils.CleanInvalidXmlChars(name_richTextBox.Text.Replace(' ', '_'))) != -1)
             {
                 MessageBox.Show(this.Parent, translations.getTextByIndex(113), "Gamepad Emulator", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 return false;
@@ -431,7 +434,7 @@ namespace VelsaLin
             if (bgImageUrl_richTextBox.Text.Length > 0)
             {
                 sb.Append(" background-image: url(");
-                sb.Append(bgImageUrl_richTextBox.Text);
+                sb.Append(System.Net.WebUtility.HtmlEncode(bgImageUrl_richTextBox.Text));
                 sb.Append("); background-size: 100% 100%; background-repeat: no-repeat;");
             }
             sb.Append(" width: ");
@@ -454,7 +457,7 @@ namespace VelsaLin
                 if (layout.touchItems[i].imageUrl.Length > 0)
                 {
                     sb.Append("background-image: url(");
-                    sb.Append(layout.touchItems[i].imageUrl);
+                    sb.Append(System.Net.WebUtility.HtmlEncode(layout.touchItems[i].imageUrl));
                     sb.Append("); background-size: 100% 100%; background-repeat: no-repeat;");
                 }
                 // Item size and position are percentages of the main div, whose own size is in
@@ -486,7 +489,8 @@ namespace VelsaLin
                 sb.Append("; text-decoration: ");
                 sb.Append(layout.touchItems[i].fontUnderline);
                 sb.Append(";'>");
-                sb.Append(layout.touchItems[i].text);
+                // Encoded like the image addresses above, so a quote or a tag in the text stays text.
+                sb.Append(System.Net.WebUtility.HtmlEncode(layout.touchItems[i].text));
                 sb.Append("</span></div>");
             }
             // Settings are emitted as hidden divs inside main, with orientation as 1 or 0.

@@ -32,9 +32,11 @@ namespace VelsaLin
             translateAll();
 
             // set the background on top of title bar
-            this.Region = Region.FromHrgn(Utils.CreateRoundRectRgn(0, 0, this.Width, this.Height,
-                11, 11)
-                );
+            IntPtr region = Utils.CreateRoundRectRgn(0, 0, this.Width, this.Height,
+                11, 11);
+            this.Region = Region.FromHrgn(region);
+            // FromHrgn copies the region, so its handle is deleted here.
+            Utils.DeleteObject(region);
         }
 
         private void translateAll()
@@ -54,9 +56,9 @@ namespace VelsaLin
             // sends data
             MyTcpListener.SendTextToClient("v_0");
 
-            // "v_0" is sent first to stop any test pattern. The text is stored without validation,
-            // so "500,200,500" becomes "Vib_500_200_500".
-            data = "Vib_" + pattern_richTextBox.Text.Replace(',', '_');
+            // "v_0" is sent first to stop any test pattern. "500,200,500" becomes
+            // "Vib_500_200_500"; a pattern that Try refuses leaves Data empty.
+            if (validatePattern()) data = "Vib_" + pattern_richTextBox.Text.Replace(',', '_');
 
             Close();
         }

@@ -57,8 +57,8 @@ namespace VelsaLin
             email_address = "";
         }
         /// <summary>
-        /// Stopping the listener makes a blocked AcceptTcpClient throw. The empty catch in
-        /// bw_DoWork absorbs it and the worker ends.
+        /// Stopping the listener makes a blocked AcceptTcpClient throw. The catch in bw_DoWork
+        /// logs it and the worker ends.
         /// </summary>
         public static void reconnect(string email_str)
         {
@@ -123,15 +123,17 @@ namespace VelsaLin
                     }
                     else
                     {
-                        // This polls every 10 ms. When the link is disabled or the client drops,
-                        // the worker closes everything and returns, which fires
+                        // This polls every 10 ms. When the link is disabled or the client drops
+                        // (its socket reads as ready with no bytes once the peer has closed it),
+                        // the worker closes everything, clears connected and returns, which fires
                         // bw_RunWorkerCompleted.
                         while (!n.DataAvailable)
                         {
-                            if (!server_enabled || !client.Connected)
+                            if (!server_enabled || !client.Connected || (client.Client.Poll(0, SelectMode.SelectRead) && client.Available == 0))
                             {
                                 client.Close();
                                 server.Stop();
+                                connected = false;
                                 return;
                             }
                             Thread.Sleep(10);
@@ -210,8 +212,13 @@ namespace VelsaLin
                     }
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                // The client and the listener are closed, so the restart can listen on the port.
+                if (client != null) client.Close();
+                if (server != null) server.Stop();
+                connected = false;
+                Utils.error_log(ex);
             }
         }
 
@@ -232,9 +239,10 @@ namespace VelsaLin
 
         public static string GetDecodedData(byte[] buffer, ref int from)
         {
-            // Client frames must carry the mask bit. A buffer too short for a header, or an
-            // unmasked frame, sets from to -1, which stops DecodeAllParts and adds nothing.
-            if (from < 0 || buffer.Length - from < 2 || (buffer[1 + from] & 128) == 0)
+            // Client frames must carry the mask bit. A buffer too short for a header, an
+            // unmasked frame, or a close frame (opcode 8) sets from to -1, which stops
+            // DecodeAllParts and adds nothing.
+            if (from < 0 || buffer.Length - from < 2 || (buffer[1 + from] & 128) == 0 || (buffer[from] & 15) == 8)
             {
                 from = -1;
                 return "";
@@ -359,10 +367,11 @@ namespace VelsaLin
                 frame = new byte[10 + response.Length];
                 frame[0] = 0x81;
                 frame[1] = 127;
-                frame[2] = (byte)((response.Length >> 24) & 255);
-                frame[3] = (byte)((response.Length >> 16) & 255);
-                frame[4] = (byte)((response.Length >> 8) & 255);
-                frame[5] = (byte)(response.Length & 255);
+                // The 64-bit length is big-endian: its high 32 bits come first.
+                frame[2] = (byte)(((long)response.Length >> 56) & 255);
+                frame[3] = (byte)(((long)response.Length >> 48) & 255);
+                frame[4] = (byte)(((long)response.Length >> 40) & 255);
+                frame[5] = (byte)(((long)response.Length >> 32) & 255);
                 frame[6] = (byte)((response.Length >> 24) & 255);
                 frame[7] = (byte)((response.Length >> 16) & 255);
                 frame[8] = (byte)((response.Length >> 8) & 255);

@@ -76,6 +76,10 @@ namespace VelsaLin {
 
                 touch_layout = layout;
 
+                // Touch and orientation mouse axes are bound again only by rows in this grid.
+                touch_onMouseX = touch_onMouseY = "";
+                orientation_onMouseX = orientation_onMouseY = "";
+
                 if (jst != null) {
                     for (int i = 0; i < jst.Length; i++) {
                         // The per-device mouse-axis and wheel state is cleared before parsing, so
@@ -91,6 +95,16 @@ namespace VelsaLin {
                     }
                 }
 
+                // Repeat timers of the old rows are stopped, so they press nothing under the new
+                // mapping.
+                if (mapItems != null) {
+                    foreach (mappingItem old in mapItems) {
+                        if ((old != null) && (old.MyTimer != null)) {
+                            old.MyTimer.Dispose();
+                        }
+                    }
+                }
+
                 // The array is rebuilt with one slot per grid row, so a skipped row stays null and
                 // grid row i always matches mapItems[i].
                 mapItems = new mappingItem[grid.Rows.Count];
@@ -103,7 +117,7 @@ namespace VelsaLin {
                     // mapItems entry, which every consumer checks for.
                     if ((JstStr.IndexOf(" TAxis ") == -1) && (JstStr.IndexOf(" TButton") == -1) && (JstStr.IndexOf("Orientation ") == -1)) {
                         jstIndex = getJstIndex(JstStr);
-                        if ((jst == null) || (jst[jstIndex].Buttons == null)) {
+                        if ((jst == null) || (jstIndex >= jst.Length) || (jst[jstIndex].Buttons == null)) {
                             continue;
                         }
                     }
@@ -962,7 +976,7 @@ namespace VelsaLin {
                                 else if (items[0] == "e") {
                                     // This only releases if the repeat is running, so an end event
                                     // with no matching start does nothing.
-                                    if (mapItems[i].MyTimer.Enabled) {
+                                    if ((mapItems[i].MyTimer != null) && mapItems[i].MyTimer.Enabled) {
                                         mapItems[i].MyTimer.Enabled = false;
 
                                         onMobileBtnReleased(mapItems[i]);
@@ -1042,8 +1056,11 @@ namespace VelsaLin {
         }
 
         private static void OnTimedEvent(System.Object source, System.Timers.ElapsedEventArgs e) {
-            // This runs on a timer thread, not on the caller of simTouchInput.
-            onMobileBtnPressed(((MyTimer)source).Item);
+            // This runs on a timer thread, not on the caller of simTouchInput. A tick already queued
+            // when the end event stopped the timer presses nothing.
+            if (((MyTimer)source).Enabled) {
+                onMobileBtnPressed(((MyTimer)source).Item);
+            }
         }
 
         private static void onMobileBtnPressed(mappingItem item) {

@@ -14,6 +14,9 @@ namespace VelsaLin
         [DllImport("Gdi32.dll", EntryPoint = "CreateRoundRectRgn")]
         public static extern IntPtr CreateRoundRectRgn(int nLeftRect, int nTopRect, int nRightRect, int nBottomRect, int nWidthEllipse, int nHeightEllipse);
 
+        [DllImport("Gdi32.dll", EntryPoint = "DeleteObject")]
+        public static extern bool DeleteObject(IntPtr hObject);
+
         /// <summary>
         /// An empty string on either side acts as a wildcard and matches any device; otherwise the
         /// match is exact and case-sensitive.
@@ -103,13 +106,14 @@ namespace VelsaLin
         /// </summary>
         public static bool updateIP(String ip, String email)
         {
+            MySqlConnection connection = null;
             try
             {
                 string connectionString;
                 string query;
                 connectionString = Properties.Settings.Default.ServerConnectionString;
                 query = "UPDATE users set IP=@ip WHERE Email=@email;";
-                MySqlConnection connection = new MySqlConnection(connectionString);
+                connection = new MySqlConnection(connectionString);
                 MySqlCommand cmd = new MySqlCommand(query, connection);
                 cmd.Parameters.AddWithValue("@ip", ip);
                 cmd.Parameters.AddWithValue("@email", email);
@@ -122,6 +126,8 @@ namespace VelsaLin
             }
             catch (Exception)
             {
+                // A failure after Open skips the Close above, so the connection is closed here.
+                if (connection != null) connection.Close();
                 // Any failure, including an unreachable server, shows the translated message at
                 // index 119 and returns false instead of throwing.
                 MessageBox.Show(translations.getTextByIndex(119), "Gamepad Bridge Emulator", MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -134,6 +140,7 @@ namespace VelsaLin
 
         public static bool addDevice(string table_name, string manufacturer, string model)
         {
+            MySqlConnection connection = null;
             try
             {
                 string connectionString;
@@ -142,13 +149,12 @@ namespace VelsaLin
                 // Only the table name is concatenated into the SQL text, because parameters can
                 // bind values but not identifiers; manufacturer and model are bound.
                 query = "INSERT INTO " + table_name + " (Manufacturer,Model) VALUES (@manufacturer,@model)";
-                MySqlConnection connection = new MySqlConnection(connectionString);
+                connection = new MySqlConnection(connectionString);
                 MySqlCommand cmd = new MySqlCommand(query, connection);
                 cmd.Parameters.AddWithValue("@manufacturer", manufacturer);
                 cmd.Parameters.AddWithValue("@model", model);
                 connection.Open();
-                // A failure here skips Close, so the connection is only released when it is
-                // collected.
+                // A failure here skips Close, so the catch closes the connection.
                 cmd.ExecuteNonQuery();
 
                 connection.Close();
@@ -157,6 +163,7 @@ namespace VelsaLin
             }
             catch (Exception ex)
             {
+                if (connection != null) connection.Close();
                 MessageBox.Show(ex.Message, "Gamepad Bridge Emulator", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
                 return false;

@@ -51,9 +51,11 @@ namespace VelsaLin
 
 
             // set the background on top of title bar
-            this.Region = Region.FromHrgn(Utils.CreateRoundRectRgn(0, 0, this.Width, this.Height,
-                11, 11)
-                );
+            IntPtr region = Utils.CreateRoundRectRgn(0, 0, this.Width, this.Height,
+                11, 11);
+            this.Region = Region.FromHrgn(region);
+            // FromHrgn copies the region, so its handle is deleted here.
+            Utils.DeleteObject(region);
 
             // This runs after InitializeComponent has wired the SelectedIndexChanged handlers, so
             // applying the preset also sets changed and the first Try builds an effect.

@@ -35,7 +35,10 @@ namespace VelsaLin
             joystick = jst;
 
             // set the background on top of title bar
-            this.Region = Region.FromHrgn(Utils.CreateRoundRectRgn(0, 0, this.Width, this.Height, 11, 11));
+            IntPtr region = Utils.CreateRoundRectRgn(0, 0, this.Width, this.Height, 11, 11);
+            this.Region = Region.FromHrgn(region);
+            // FromHrgn copies the region, so its handle is deleted here.
+            Utils.DeleteObject(region);
 
             shooting_button_Click(null, null);
         }

@@ -19,6 +19,8 @@ namespace VelsaLin.Tests
             using (AppRun app = new AppRun())
             {
                 MainForm f = app.Form;
+                // A row of a controller that is not attached is skipped; the rows after it work.
+                f.dataGridView1.Rows.Add("Keyboard B", "Joystick1 Button 1", "");
                 f.dataGridView1.Rows.Add("Keyboard A", "Joystick0 Button 1", "");
                 f.dataGridView1.Rows.Add("Sensitivity 1/2", "Joystick0 Button 2", "");
                 f.game_radioButton.Checked = true;

@@ -16,7 +16,10 @@ namespace VelsaLin.Tests
         public readonly string Handshake;
         private readonly Random random = new Random();
 
-        public TouchClient(string key = "dGhlIHNhbXBsZSBub25jZQ==")
+        /// <summary>
+        /// With reset, the page goes away with a reset right after its request, before the answer.
+        /// </summary>
+        public TouchClient(string key = "dGhlIHNhbXBsZSBub25jZQ==", bool reset = false)
         {
             for (int i = 0; ; i++)
             {
@@ -35,6 +38,12 @@ namespace VelsaLin.Tests
             Stream.ReadTimeout = 5000;
             byte[] request = Encoding.ASCII.GetBytes("GET / HTTP/1.1\r\nHost: 127.0.0.1:13000\r\nUpgrade: websocket\r\nConnection: Upgrade\r\nSec-WebSocket-Key: " + key + "\r\nSec-WebSocket-Version: 13\r\n\r\n");
             Stream.Write(request, 0, request.Length);
+            if (reset)
+            {
+                Tcp.LingerState = new LingerOption(true, 0);
+                Tcp.Close();
+                return;
+            }
             StringBuilder response = new StringBuilder();
             while (!response.ToString().EndsWith("\n\n") && !response.ToString().EndsWith("\r\n\r\n"))
                 response.Append((char)Stream.ReadByte());
@@ -95,6 +104,13 @@ namespace VelsaLin.Tests
             {
                 byte[] ext = read(2);
                 length = (ext[0] << 8) | ext[1];
+            }
+            else if (length == 127)
+            {
+                long length64 = 0;
+                foreach (byte b in read(8))
+                    length64 = (length64 << 8) | b;
+                length = checked((int)length64);
             }
             return Encoding.UTF8.GetString(read(length));
         }

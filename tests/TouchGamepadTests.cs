@@ -67,11 +67,30 @@ namespace VelsaLin.Tests
                     Assert.True(AppRun.PumpUntil(() => (bool)AppRun.Field(app.Form, "isConnected")));
                     Assert.True(AppRun.PumpUntil(() => phone.Stream.DataAvailable, 3000));
                     Assert.Equal("ping", phone.Receive());
+                    // A text longer than 65535 bytes goes with a 64-bit length.
+                    MyTcpListener.SendTextToClient(new string('x', 70000));
+                    Assert.Equal(70000, phone.Receive().Length);
 
                     // In Setting mode the orientation label follows the phone.
                     phone.Send("o_0_30_40_#");
                     Assert.True(AppRun.PumpUntil(() => app.Form.orientation_label.Text == "X: 18    Y: 33    Z: 0"));
+
+                    // A page that goes away sends a close frame with a status code (1001).
+                    phone.Stream.Write(new byte[] { 0x88, 0x82, 0, 0, 0, 0, 0x03, 0xE9 }, 0, 8);
+                    Assert.True(AppRun.PumpUntil(() => !MyTcpListener.isConnected(), 1000));
                 }
+
+                // The server listens again: for a page that resets before its answer, then for one
+                // that just closes its socket, then for the next.
+                AppRun.Pump(300);
+                new TouchClient(reset: true).Dispose();
+                AppRun.Pump(300);
+                using (TouchClient phone = new TouchClient())
+                    Assert.Contains("101 Switching Protocols", phone.Handshake);
+                Assert.True(AppRun.PumpUntil(() => !MyTcpListener.isConnected(), 1000));
+                AppRun.Pump(300);
+                using (TouchClient phone = new TouchClient())
+                    Assert.Contains("101 Switching Protocols", phone.Handshake);
             }
         }
 

@@ -1,5 +1,5 @@
 /* Stand-in for Gdi32.dll: CreateRoundRectRgn, returning a libgdiplus region, which is what
-   Mono's Region.FromHrgn takes. */
+   Mono's Region.FromHrgn takes (and copies), and DeleteObject, which frees such a region. */
 #include <stdint.h>
 
 typedef void GpPath;
@@ -10,6 +10,7 @@ extern int GdipAddPathArcI(GpPath *path, int x, int y, int width, int height, fl
 extern int GdipClosePathFigure(GpPath *path);
 extern int GdipCreateRegionPath(GpPath *path, GpRegion **region);
 extern int GdipDeletePath(GpPath *path);
+extern int GdipDeleteRegion(GpRegion *region);
 
 /* The rectangle runs from (left, top) to (right, bottom), its corners rounded by ellipses of
    width by height, as in Windows. Returns NULL on failure. */
@@ -31,4 +32,10 @@ void *CreateRoundRectRgn(int left, int top, int right, int bottom, int width, in
         region = 0;
     GdipDeletePath(path);
     return region;
+}
+
+/* Frees a region that CreateRoundRectRgn made. Nonzero on success, as in Windows. */
+int DeleteObject(void *object)
+{
+    return object != 0 && GdipDeleteRegion(object) == 0;
 }
