@@ -58,7 +58,7 @@ namespace VelsaLin
         }
         /// <summary>
         /// Stopping the listener makes a blocked AcceptTcpClient throw. The catch in bw_DoWork
-        /// logs it and the worker ends.
+        /// absorbs it and the worker ends.
         /// </summary>
         public static void reconnect(string email_str)
         {
@@ -218,7 +218,9 @@ namespace VelsaLin
                 if (client != null) client.Close();
                 if (server != null) server.Stop();
                 connected = false;
-                Utils.error_log(ex);
+                // Stopping the listener for a reconnect interrupts AcceptTcpClient; that is no error.
+                SocketException socketError = ex as SocketException;
+                if (socketError == null || socketError.SocketErrorCode != SocketError.Interrupted) Utils.error_log(ex);
             }
         }
 
