@@ -224,7 +224,7 @@ namespace VelsaLin
             }
         }
 
-        private void Form1_Load(object sender, EventArgs e)
+        private void MainForm_Load(object sender, EventArgs e)
         {
             // Skips device and file work when hosted in the designer.
             if (this.DesignMode) return;
@@ -398,7 +398,7 @@ namespace VelsaLin
             }
         }
 
-        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             if (notSaved) e.Cancel = true;
 
@@ -626,7 +626,7 @@ namespace VelsaLin
 
         private void sourcePredefined_comboBox_SelectionChangeCommitted(object sender, EventArgs e)
         {
-            on_comboBox3_SelectionChangeCommitted();
+            on_sourcePredefined_comboBox_SelectionChangeCommitted();
         }
 
         private void joystickPredefined_comboBox_SelectionChangeCommitted(object sender, EventArgs e)
@@ -1603,7 +1603,7 @@ namespace VelsaLin
         }
 
         /// <summary>
-        /// Returns true only when StartMinimized is "Minimized". Form1_Load passes that to
+        /// Returns true only when StartMinimized is "Minimized". MainForm_Load passes that to
         /// MainForm_Shown.
         /// </summary>
         private bool loadAppSettings()
@@ -1667,7 +1667,7 @@ namespace VelsaLin
                     }
 
                     str = XMLmanager.GetElementByName(xml, "Interface");
-                    // This only records the last interface. Form1_Load uses it to pick the combo
+                    // This only records the last interface. MainForm_Load uses it to pick the combo
                     // index, and connectAll then sets the real mode.
                     if (str == "XInput")
                     {
@@ -2341,7 +2341,7 @@ namespace VelsaLin
             // The -1 argument is not used.
             onJoystickMissing(-1);
             // RunWorkerAsync throws InvalidOperationException if the worker is already running, so
-            // connectAll is called only from Form1_Load. Later reconnects use reconnectAll.
+            // connectAll is called only from MainForm_Load. Later reconnects use reconnectAll.
             backgroundWorker1.RunWorkerAsync();
 
             connecting();
@@ -2650,7 +2650,7 @@ namespace VelsaLin
             updateVibrationOption();
         }
 
-        public void on_comboBox3_SelectionChangeCommitted()
+        public void on_sourcePredefined_comboBox_SelectionChangeCommitted()
         {
             if (sourcePredefined_comboBox.SelectedIndex >= 0)
             {
@@ -2762,8 +2762,8 @@ namespace VelsaLin
         {
             foreach (DataGridViewRow row in dataGridView1.Rows)
             {
-                string valueFromDb = row.Cells[col].Value.ToString();
-                if (valueFromDb == str)
+                string value = row.Cells[col].Value.ToString();
+                if (value == str)
                 {
                     return true;
                 }
@@ -2774,8 +2774,8 @@ namespace VelsaLin
         private void checkVScrollbarVisible()
         {
             // True when some rows are hidden, i.e. the vertical scrollbar is showing.
-            Boolean noVisibleRows = (dataGridView1.DisplayedRowCount(false) != dataGridView1.Rows.Count);
-            if (noVisibleRows)
+            Boolean someRowsHidden = (dataGridView1.DisplayedRowCount(false) != dataGridView1.Rows.Count);
+            if (someRowsHidden)
             {
                 // Columns narrow by 8 pixels to make room for the scrollbar. The check toggles
                 // only between 154 and 146, so other widths are left alone.
