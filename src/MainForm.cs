@@ -162,7 +162,7 @@ namespace VelsaLin
             // capture.
             textBox1.MouseWheel += textBox1_MouseWheel;
             // The form has no border, so dragging goes through these handlers.
-            assignMovement((Control)this);
+            assignMovement(this);
             originalHeight = this.Height;
             // Rounded corners with an 11-pixel radius, rebuilt whenever Height changes.
             IntPtr region = Utils.CreateRoundRectRgn(0, 0, Width, Height, 11, 11);
@@ -1482,9 +1482,7 @@ namespace VelsaLin
 
                 XMLmanager xmlman = new XMLmanager();
 
-                string filename = path;
-
-                xmlman.StartFileDoc(filename, "Joystick settings and mapping", "Configuration");
+                xmlman.StartFileDoc(path, "Joystick settings and mapping", "Configuration");
 
                 xmlman.WriteStartElement("", "Settings", "");
 

@@ -110,7 +110,7 @@ namespace VelsaLin {
                 mapItems = new mappingItem[grid.Rows.Count];
 
                 for (int i = 0; i < grid.Rows.Count; i++) {
-                    String JstStr = (String)grid.Rows[i].Cells["Joystick"].Value.ToString();
+                    String JstStr = grid.Rows[i].Cells["Joystick"].Value.ToString();
                     int jstIndex = -1;
                     // Touch ("TAxis"/"TButton") and orientation rows keep jstIndex at -1. Joystick
                     // rows whose device is missing or has no buttons are skipped and leave a null
@@ -527,7 +527,7 @@ namespace VelsaLin {
                                 (mapItems[i].DestType == mappingItem.Types.Vibration)) {
                                 PropertyInfo p = jst[jstIndex].GetType().GetProperty(mapItems[i].Source.ToString());
                                 if (p != null) {
-                                    int val = Convert.ToInt32(((int)p.GetValue(jst[jstIndex], null)));
+                                    int val = (int)p.GetValue(jst[jstIndex], null);
 
                                     // Triggers have only a positive direction, so only the upper
                                     // dead-zone bound applies.
@@ -790,20 +790,20 @@ namespace VelsaLin {
             // sensitivity2 chooses between the two pairs of sensitivity fields. Both the analog
             // divisors and the key step sizes follow the selected pair.
             if (!sensitivity2) {
-                divX = (float)numericUpDown5Value;
-                divY = (float)numericUpDown4Value;
+                divX = numericUpDown5Value;
+                divY = numericUpDown4Value;
 
                 // Key-driven mouse steps are a tenth of the sensitivity value, with a minimum of
                 // 1. Example: a value of 25 gives a step of 2, and 5 gives 1.
-                stepX = Math.Max(Convert.ToInt32(numericUpDown5Value) / 10, 1);
-                stepY = Math.Max(Convert.ToInt32(numericUpDown4Value) / 10, 1);
+                stepX = Math.Max(numericUpDown5Value / 10, 1);
+                stepY = Math.Max(numericUpDown4Value / 10, 1);
             }
             else {
-                divX = (float)numericUpDown8Value;
-                divY = (float)numericUpDown7Value;
+                divX = numericUpDown8Value;
+                divY = numericUpDown7Value;
 
-                stepX = Math.Max(Convert.ToInt32(numericUpDown8Value) / 10, 1);
-                stepY = Math.Max(Convert.ToInt32(numericUpDown7Value) / 10, 1);
+                stepX = Math.Max(numericUpDown8Value / 10, 1);
+                stepY = Math.Max(numericUpDown7Value / 10, 1);
             }
         }
 
