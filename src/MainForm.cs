@@ -2847,7 +2847,7 @@ namespace VelsaLin
                 for (int i = 0; i < layout.touchItems.Count; i++)
                 {
                     // Touch Axis
-                    if (layout.touchItems[i].type == 2)
+                    if (layout.touchItems[i].type == (int)TouchItem.Types.Touchpad)
                     {
                         joystickAxis_comboBox.Items.Add(layout.touchItems[i].name + " TAxis X");
                         joystickAxis_comboBox.Items.Add(layout.touchItems[i].name + " TAxis Y");
@@ -2857,7 +2857,7 @@ namespace VelsaLin
                         joystickPredefined_comboBox.Items.Add(layout.touchItems[i].name + " TAxis Y [+]");
                     }
                     // Touch Buttons
-                    else if (layout.touchItems[i].type == 0 || layout.touchItems[i].type == 1)
+                    else if (layout.touchItems[i].type == (int)TouchItem.Types.Button || layout.touchItems[i].type == (int)TouchItem.Types.RepeatButton)
                     {
                         joystickPredefined_comboBox.Items.Add(layout.touchItems[i].name + " TButton");
                     }

@@ -449,9 +449,9 @@ namespace VelsaLin
                 sb.Append("<div id='");
                 sb.Append(i);
                 sb.Append("' style=' background-color:");
-                // Type 3 is the fourth combo entry, "Label". Labels and items with an image get a
-                // transparent background, and bgColor is ignored.
-                if (layout.touchItems[i].type == 3 || layout.touchItems[i].imageUrl.Length > 0) sb.Append("transparent");
+                // Labels and items with an image get a transparent background, and bgColor is
+                // ignored.
+                if (layout.touchItems[i].type == (int)TouchItem.Types.Label || layout.touchItems[i].imageUrl.Length > 0) sb.Append("transparent");
                 else sb.Append(layout.touchItems[i].bgColor);
                 sb.Append(";");
                 if (layout.touchItems[i].imageUrl.Length > 0)

@@ -272,16 +272,15 @@ namespace VelsaLin {
 
                         for (int j = 0; j < layout.touchItems.Count; j++) {
                             // The first word is the touch control name. Its layout type picks how
-                            // the control is handled: 0 is a button, 1 is a repeating button and 2
-                            // is a touchpad.
+                            // the control is handled.
                             if (Touch_Ctrl_Data[0] == layout.touchItems[j].name) {
-                                if (layout.touchItems[j].type == 0) {
+                                if (layout.touchItems[j].type == (int)TouchItem.Types.Button) {
                                     mapItems[i].SrcType = mappingItem.Types.TouchBtn;
                                 }
-                                else if (layout.touchItems[j].type == 1) {
+                                else if (layout.touchItems[j].type == (int)TouchItem.Types.RepeatButton) {
                                     mapItems[i].SrcType = mappingItem.Types.TouchRepeatBtn;
                                 }
-                                else if (layout.touchItems[j].type == 2) {
+                                else if (layout.touchItems[j].type == (int)TouchItem.Types.Touchpad) {
                                     mapItems[i].SrcType = mappingItem.Types.Touchpad;
                                 }
 
